@@ -1,0 +1,97 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Upgrade panel for the other patty item, locked until level 4. The steps cost 700 and 900 coins
+/// and set the price to 8, then 11.
+/// </summary>
+public class HPattyUpgrade : Upgrade {
+   
+        
+    public override void MyStart()
+		 {
+			base.MyStart();
+			upgradeItemTxt.GetComponent<Text>().text = upgradeItemName;
+		 }
+     
+    public override void statusShow()
+	 {
+		base.statusShow();
+		advantageTxt.GetComponent<Text>().text = Preferences.hpattyprice+ " to " +advantage+ " price";
+	 }
+     
+    /// <summary>
+    /// The lock flag picks the locked view. Otherwise the saved level picks the step values. At
+    /// level 2 or more the button is hidden.
+    /// </summary>
+    public override void UpdateStatus()
+	 {
+		base.UpdateStatus();
+        
+		if (Preferences.hPattyLock == 0)
+		{
+			lockText.GetComponent<Text>().text = "Unlock at level 4";
+			islocked = true;
+			statusHide();
+			lockShow();
+            
+		}
+		else if (Preferences.hPattyLock == 1)
+		{
+			islocked = false;
+			lockHide();
+            
+			if (Preferences.hPattyupdate == 0)
+			{
+				xpIncrease = 10;
+				advantage = 8;
+				coinPrice = 700;
+                
+				upgradeNumber = 0;
+                
+				statusShow();
+			}
+			else if (Preferences.hPattyupdate == 1)
+			{
+				xpIncrease = 20;
+				advantage = 11;
+				coinPrice = 900;
+                
+				upgradeNumber = 1;
+                
+				statusShow();
+			}
+			else 
+			{
+				updateBt.SetActive(false);
+				upgradeNumber = 2;
+				statusHide();
+			}
+		}
+	 }
+     
+    /// <summary>
+    /// The level is raised before UpdateStatus so the panel moves to the next step. The price takes
+    /// the advantage just bought.
+    /// </summary>
+    public override void UpgradeItems()
+	 {
+		Preferences.hPattyupdate++;
+		Preferences.hpattyprice = advantage;
+		UpdateStatus();
+		base.UpgradeItems();
+	 }
+     
+    public override void clickUpgradeButton()
+	 {
+		upgradeManager.ItemUpgraded(this);
+	 }
+     
+    public override void LoadImages()
+	{
+		// Sprite index equals the saved level, so the list needs entries for levels 0 to 2.
+		Product_Handler.instance.HPattySp = UpgardeSentSps[Preferences.hPattyupdate];
+        
+        base.LoadImages();
+	 }
+}
