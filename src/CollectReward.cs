@@ -23,6 +23,8 @@ public class CollectReward : MonoBehaviour
 
 
 
+    void OnMouseDown() { Collect_Coins(); }
+
     public void Collect_Coins()
     {
         // The seat is freed before SendCustomers so a new customer can take it.

@@ -37,6 +37,7 @@ public class T2CoffeeManager : MonoBehaviour
                 coffeeMakeTime = 3f;
                 machinesActive(3);
             }
+            Invoke("CoffeeTutPlay", 3.5f);
         }
         else
         {
