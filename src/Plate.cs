@@ -94,6 +94,10 @@ public class Plate : OrderServing
     {
         PlateItems.Add(Item_On_Plate.GetComponent<Item>().itemName); 
     }
+    public override void OnServingAction()
+    {
+        ItemId = "";
+    }
     public virtual string OrderIdFound()
     {
         return ItemId;

@@ -7,7 +7,7 @@ using Xunit;
 public class LevelTests
 {
     /// <summary>Consent, world map, the table's hub, then the level button.</summary>
-    static Play Level(int table, int level, System.Action setup = null)
+    internal static Play Level(int table, int level, System.Action setup = null)
     {
         var p = new Play();
         setup?.Invoke();
@@ -18,7 +18,7 @@ public class LevelTests
         return p;
     }
 
-    static Customer At(int seat) => Object.FindObjectsOfType<Customer>().FirstOrDefault(c => c.customerPosition.name == "Seat" + seat);
+    internal static Customer At(int seat) => Object.FindObjectsOfType<Customer>().FirstOrDefault(c => c.customerPosition.name == "Seat" + seat);
 
     /// <summary>Builds a burger on plate 0 and serves it to the customer at the seat.</summary>
     static void ServeBurger(Play p, int seat)
@@ -26,6 +26,7 @@ public class LevelTests
         p.Do("click BurgerBread", "click BurgerPatty", "wait 5", "drag BurgerPatty(Clone) BurgerPlate0");
         Assert.Equal("T1_A1", Play.Get<Plate>("BurgerPlate0").ItemId);
         p.Do("drag BurgerPlate0 Seat" + seat, "click Payment(Clone)");
+        Assert.Equal("", Play.Get<Plate>("BurgerPlate0").ItemId);
     }
 
     [Fact]
