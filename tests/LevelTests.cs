@@ -177,3 +177,36 @@ public class LevelTests
         Assert.True(AchievmentAndMissionHandler.instance.currentTimeSpane > 5);
     }
 }
+
+public class TutorialTests
+{
+    [Fact]
+    public void LevelOneGuidesTheFirstBurgerFromBreadToServing()
+    {
+        var p = LevelTests.Level(0, 1);
+        p.Do("wait 4");
+        Assert.Equal(Play.Find("BurgerBread").transform.position.x, Play.Find("Pointer").transform.position.x);
+        p.Do("click BurgerBread");
+        Assert.Equal(Play.Find("BurgerPatty").transform.position.x, Play.Find("Pointer").transform.position.x);
+        p.Do("click BurgerPatty", "wait 5");
+        Assert.Equal(1, Preferences.bPattytutDrag);
+        p.Do("drag BurgerPatty(Clone) BurgerPlate0");
+        Assert.Equal(1, Preferences.orderServeTut);
+        p.Do("wait 100");
+        Assert.NotNull(LevelTests.At(0));
+        p.Do("drag BurgerPlate0 Seat0");
+        Assert.Null(Play.Find("Pointer"));
+    }
+
+    [Fact]
+    public void Table2LevelFourHoldsCustomersUntilTheGuidedBBQIsPlated()
+    {
+        var p = LevelTests.Level(1, 4, () => Preferences.t2orderServeTut = 2);
+        p.Do("wait 10");
+        Assert.Empty(Object.FindObjectsOfType<Customer>());
+        p.Do("click BBQ", "wait 5", "drag BBQ(Clone) BBQPlate0");
+        Assert.Equal("T2_B1", Play.Get<Plate>("BBQPlate0").ItemId);
+        p.Do("wait 5");
+        Assert.NotEmpty(Object.FindObjectsOfType<Customer>());
+    }
+}
