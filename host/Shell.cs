@@ -68,7 +68,9 @@ public class Shell
         Quit = true;
     }
 
-    static GameObject Active(string name) => Engine.Find(name, g => g.activeInHierarchy);
+    /// <summary>Among objects of one name (copies share theirs), the first that can take a tap.</summary>
+    static GameObject Active(string name) =>
+        Engine.Find(name, g => g.activeInHierarchy && g.GetComponent<BoxCollider>() is BoxCollider b && b.enabled) ?? Engine.Find(name, g => g.activeInHierarchy);
 
     string Click(string name)
     {
@@ -111,6 +113,8 @@ public class Shell
         var sprite = t.GetComponent<SpriteRenderer>();
         if (sprite != null && sprite.enabled && sprite.sprite != null) line += " [" + sprite.sprite.name + "]";
         if (image != null && image.enabled && image.sprite != null) line += " [" + image.sprite.name + "]";
+        var dish = t.GetComponent<OrderServing>();
+        if (dish != null && !string.IsNullOrEmpty(dish.ItemId)) line += " order=" + dish.ItemId + " price=" + dish.Totalprice;
         var button = t.GetComponent<Button>();
         if (button != null && !button.interactable) line += " (not interactable)";
         output.WriteLine(line);
