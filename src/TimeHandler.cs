@@ -124,12 +124,12 @@ public class TimeHandler : MonoBehaviour {
 			{
 				break;
 			}
-			if(secForCountDown <= 0)
+			if(secForCountDown < 0)
 			{
 				secForCountDown = 59;
 				minForCountDown--;
-				// When minutes reach 0 an hour is borrowed and minutes reset to 59.
-				if (minForCountDown <= 0) {
+				// When minutes go below 0 an hour is borrowed and minutes reset to 59.
+				if (minForCountDown < 0) {
 					hourForCountDown--;
 					minForCountDown=59;
 				}

@@ -37,7 +37,7 @@ namespace UnityEngine
         /// <summary>Clears every object and timer and loads build index 0, as a fresh start does.</summary>
         public static void Boot()
         {
-            foreach (var g in all) g.destroyed = true;
+            foreach (var g in all) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
             all.Clear(); invokes.Clear(); coroutines.Clear(); tweens.Clear(); pendingDestroy.Clear(); overlaps.Clear();
             Time.timeScale = 1; Time.time = 0;
             Load(0);
