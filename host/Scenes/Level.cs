@@ -228,8 +228,7 @@ public static partial class Scenes
         var g = Body("CakeTray", k.root, x, y, "CakeTray", 0.3f);
         var tray = g.Add<TMaker>();
         (tray.maker_Manager, tray.MakingTime, tray.MakeTimerObj) = (k.makers, 10, Img("Timer", g, active: false).gameObject);
-        var cakes = Enumerable.Range(0, 7).Select(i => Served<TCake>(k, "Cake" + i, g, x - 1.5f + 0.5f * i, y + 1, tray)).ToList();
-        foreach (var cake in cakes) cake.transform.SetParent(g.transform);
+        var cakes = Enumerable.Range(0, 7).Select(i => Served<TCake>(k, "Cake" + i, g, -1.5f + 0.5f * i, 1, tray)).ToList();
         var sprites = Enumerable.Range(1, 3).Select(t => Enumerable.Range(0, 7).Select(i => Sp("Cake" + t + "_" + i)).ToList()).ToList();
         if (tray is DessertMaker d) (d.desserts, d.DessertsCounter, d.Cake1Sps, d.Cake2Sps, d.Cake3Sps) = (cakes.Cast<Desserts>().ToList(), 7, sprites[0], sprites[1], sprites[2]);
         if (tray is T2DessertMaker d2) (d2.desserts, d2.DessertsCounter, d2.Cake1Sps, d2.Cake2Sps, d2.Cake3Sps) = (cakes.Cast<T2Desserts>().ToList(), 7, sprites[0], sprites[1], sprites[2]);
@@ -245,7 +244,7 @@ public static partial class Scenes
             var g = Obj("CoffeeMachine" + i, machines, 0, -1.2f * i);
             var maker = g.Add<TMaker>();
             (maker.maker_Manager, maker.upgradeCoffeeSps, maker.upgradeCupSps) = (k.makers, Tiers("Coffee"), Tiers("Cup"));
-            Served<TCup>(k, "Coffee" + i, g, x + 0.8f, y - 1.2f * i, maker);
+            Served<TCup>(k, "Coffee" + i, g, 0.8f, 0, maker);
         }
         machines.Add<TManager>();
     }
@@ -279,16 +278,10 @@ public static partial class Scenes
 
     static void Table2Kitchen(Kitchen k)
     {
-        var dishes = new[] { ("Fish", 0), ("BBQ", 1), ("Kabab", 2), ("Steak", 3) };
-        foreach (var (dish, i) in dishes)
-        {
-            float x = -7 + 3.5f * i;
-            Generic(nameof(Ingredient), typeof(Product_Handler).Assembly.GetType("T2" + dish)).Invoke(null, new object[] { k, dish, x, -3f });
-            Generic(nameof(Ingredient), typeof(Product_Handler).Assembly.GetType("T2" + dish + "Sause")).Invoke(null, new object[] { k, dish + "Sause", x + 1, -3f });
-            Generic(nameof(Ingredient), typeof(Product_Handler).Assembly.GetType("T2" + dish + "Salad")).Invoke(null, new object[] { k, dish + "Salad", x + 2, -3f });
-            Generic(nameof(Stoves), typeof(Product_Handler).Assembly.GetType("T2" + dish + "Stove")).Invoke(null, new object[] { k, dish + "Stove", x, -1.5f });
-            Generic(nameof(Plates), typeof(Product_Handler).Assembly.GetType("T2" + dish + "Plate")).Invoke(null, new object[] { k, dish + "Plate", x, 0.5f });
-        }
+        Dish<T2Fish, T2FishSause, T2FishSalad, T2FishStove, T2FishPlate>(k, "Fish", -7);
+        Dish<T2BBQ, T2BBQSause, T2BBQSalad, T2BBQStove, T2BBQPlate>(k, "BBQ", -3.5f);
+        Dish<T2Kabab, T2KababSause, T2KababSalad, T2KababStove, T2KababPlate>(k, "Kabab", 0);
+        Dish<T2Steak, T2SteakSause, T2SteakSalad, T2SteakStove, T2SteakPlate>(k, "Steak", 3.5f);
         Coffee<T2CoffeeManager, T2CoffeeMaker, T2Coffee>(k, -10, 2);
         Machine<T2SoupMaker, T2Soup>(k, "Soup", 10, 2);
         Machine<T2IceCreamMaker, T2IceCream>(k, "IceCream", 10, 0.5f);
@@ -303,8 +296,16 @@ public static partial class Scenes
         Served<T2Cola>(k, "Cola", k.root, -10, -5);
     }
 
-    static System.Reflection.MethodInfo Generic(string method, Type type) =>
-        typeof(Scenes).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(type);
+    /// <summary>A table 2 dish: its main item, sauce and salad, three stoves and three plates.</summary>
+    static void Dish<TMain, TSause, TSalad, TStove, TPlate>(Kitchen k, string dish, float x)
+        where TMain : Item where TSause : Item where TSalad : Item where TStove : Stove where TPlate : Plate
+    {
+        Ingredient<TMain>(k, dish, x, -3);
+        Ingredient<TSause>(k, dish + "Sause", x + 1, -3);
+        Ingredient<TSalad>(k, dish + "Salad", x + 2, -3);
+        Stoves<TStove>(k, dish + "Stove", x, -1.5f);
+        Plates<TPlate>(k, dish + "Plate", x, 0.5f);
+    }
 
     /// <summary>A table 2 machine that fills its item; its sprite lists hold one sprite a tier.</summary>
     static void Machine<TMaker, TItem>(Kitchen k, string name, float x, float y) where TMaker : Maker where TItem : ReadyToServe
@@ -313,7 +314,7 @@ public static partial class Scenes
         var maker = g.Add<TMaker>();
         maker.maker_Manager = k.makers;
         foreach (var f in typeof(TMaker).GetFields().Where(f => f.FieldType == typeof(List<Sprite>))) f.SetValue(maker, Tiers(name + f.Name));
-        Served<TItem>(k, name, g, x + 0.8f, y, maker);
+        Served<TItem>(k, name, g, 0.8f, 0, maker);
         k.makers.maker.Add(maker);
     }
 }
