@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Upgrade panel for cheese, locked until level 11. The steps cost 400 and 500 coins and set the
+/// Upgrade panel for cheese, locked until level 12. The steps cost 400 and 500 coins and set the
 /// price to 4, then 5.
 /// </summary>
 public class CheeseUpgrade : Upgrade {
@@ -29,7 +29,7 @@ public class CheeseUpgrade : Upgrade {
 
         if (Preferences.cheeseLock == 0)
         {
-            lockText.GetComponent<Text>().text = "Unlock at level 11";
+            lockText.GetComponent<Text>().text = "Unlock at level 12";
             islocked = true;
             statusHide();
             lockShow();

@@ -79,6 +79,8 @@ public class Customer : MonoBehaviour
             if (OrderIds[i] == dish.ItemId && transform.GetChild(i).gameObject.activeSelf)
             {
                 transform.GetChild(i).gameObject.SetActive(false);
+                // A served cake hides at once and sends no trigger exit.
+                IsTrigger = false;
                 dish.OnServingAction();
                 Totalprice += dish.Totalprice;
                 totalXp += dish.totalXp;

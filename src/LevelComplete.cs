@@ -239,9 +239,9 @@ public class LevelComplete : MonoBehaviour
     }
     public void Home()
     {
-        // Scene number 4 is fixed here rather than taken from an inspector field like the other
-        // buttons.
-        LoadingScene.SceneNumber = 4;
+        // Home is the world map, scene number 5, fixed here rather than taken from an inspector
+        // field like the other buttons.
+        LoadingScene.SceneNumber = 5;
         SceneManager.LoadScene("LoadingScene");
         Time.timeScale = 1;
     }

@@ -17,7 +17,7 @@ public class MySpinWheel : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(SpinTimer());
+        
     }
     /// <summary>
     /// DateTime ticks are 100 ns, so ticks/10,000 gives milliseconds. The saved value is in the
@@ -31,7 +31,7 @@ public class MySpinWheel : MonoBehaviour
 
         print("Current Time Spane : " + (currentMiliSeconds) + " StoreTimeSpane ; " + (storeTimeSeconds) + " Difference is : "+ (currentMiliSeconds-storeTimeSeconds));
 
-        double differnce = long.Parse((currentMiliSeconds - storeTimeSeconds).ToString());
+        double differnce = int.Parse((currentMiliSeconds - storeTimeSeconds).ToString());
         print("Difference is :" +differnce);
 
         totalSeconds = (int)(differnce / 10000);

@@ -72,11 +72,15 @@ public class Product_Handler : MonoBehaviour
         return OrderCases.TryGetValue(id, out List<string> names) ? names : new List<string>();
     }
 
+    /// <summary>
+    /// The two toppings of the both-toppings dish (4) may have gone on in either order.
+    /// </summary>
     string IdFound(string dish, List<string> PlateItems)
     {
+        List<string> swapped = PlateItems.Take(PlateItems.Count - 2).Concat(PlateItems.Skip(PlateItems.Count - 2).Reverse()).ToList();
         foreach (KeyValuePair<string, List<string>> c in OrderCases)
         {
-            if (c.Key.StartsWith(dish) && c.Value.SequenceEqual(PlateItems))
+            if (c.Key.StartsWith(dish) && (c.Value.SequenceEqual(PlateItems) || c.Key == dish + "4" && c.Value.SequenceEqual(swapped)))
             {
                 return c.Key;
             }

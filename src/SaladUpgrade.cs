@@ -1,5 +1,5 @@
 /// <summary>
-/// Upgrade card for the salad. It stays locked until level 12, then offers two coin upgrades before
+/// Upgrade card for the salad. It stays locked until level 11, then offers two coin upgrades before
 /// it is maxed out.
 /// </summary>
 public class SaladUpgrade : Upgrade {
@@ -21,7 +21,7 @@ public class SaladUpgrade : Upgrade {
         base.UpdateStatus();
         if (Preferences.saladLock == 0) //Salade
         {
-            lockText.GetComponent<UnityEngine.UI.Text>().text = "Unlock at level 12";
+            lockText.GetComponent<UnityEngine.UI.Text>().text = "Unlock at level 11";
             islocked = true;
             statusHide();
             lockShow();

@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Steak; when first unlocked it starts the level 13 tutorial.
+/// Steak; on level 13, whose customers wait for it, it starts that level's tutorial.
 /// </summary>
 public class T2Steak : CookingItem
 {
     public override void UpgradeItself()
     {
-        Setup(Preferences.t2SteakLock, Preferences.t2Steakprice, Preferences.t2Steakxp, Preferences.t2Steakupdate, Product_Handler.instance.t2SteakSp, Preferences.t2SteaktutTap, "T2_D1");
+        Setup(Preferences.t2SteakLock, Preferences.t2Steakprice, Preferences.t2Steakxp, Preferences.t2Steakupdate, Product_Handler.instance.t2SteakSp, UpdateUIManager.CurrentLevelNumber == 13 ? Preferences.t2SteaktutTap : 2, "T2_D1");
     }
 }

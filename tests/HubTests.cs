@@ -263,21 +263,22 @@ public class HubTests
     [Fact]
     public void UpgradeRowsShowTheirTierAndBuyingReachesTheLevel()
     {
-        var p = Hub(() => (Preferences.totalCoins, Preferences.Level_Locking) = (1100, 4));
+        var p = Hub(() => (Preferences.totalCoins, Preferences.Level_Locking, Preferences.steamerupdate) = (1500, 4, 1));
         p.Do("click UpgradesButton");
         Assert.Equal(("600", "2 x Plates", "20% Faster", " +10"), (Play.Text("BurgerStoveUpgrade/CoinPrice"),
             Play.Text("BurgerStoveUpgrade/Quantity"), Play.Text("BurgerStoveUpgrade/Advantage"), Play.Text("BurgerStoveUpgrade/Xp/Text")));
         Assert.Equal("Unlock at level 18", Play.Text("ChickenStoveUpgrade/Lock/LockText"));
         Assert.False(Shown("ChickenStoveUpgrade/Buy"));
         p.Do("click BurgerStoveUpgrade/Buy");
-        Assert.Equal(("700", "3 x Plates", "40% Faster", "500"), (Play.Text("BurgerStoveUpgrade/CoinPrice"),
+        Assert.Equal(("700", "3 x Plates", "40% Faster", "900"), (Play.Text("BurgerStoveUpgrade/CoinPrice"),
             Play.Text("BurgerStoveUpgrade/Quantity"), Play.Text("BurgerStoveUpgrade/Advantage"), Play.Text("Hub/Coins")));
-        p.Do("click IngredientTab", "click BbreadUpgrade/Buy");
+        p.Do("click SteamerUpgrade/Buy", "click IngredientTab", "click BbreadUpgrade/Buy");
         Assert.Equal(("5 to 8 price", "BbreadIcon2", "100"), (Play.Text("BbreadUpgrade/Advantage"), SpriteOf("BbreadUpgrade/Icon"), Play.Text("Hub/Coins")));
-        Assert.Equal((1, 1, 5, 17), (Preferences.burgerStoveupdate, Preferences.bBraedupdate, Preferences.bbreadprice, Preferences.subXP));
+        Assert.Equal((1, 1, 5, 27), (Preferences.burgerStoveupdate, Preferences.bBraedupdate, Preferences.bbreadprice, Preferences.subXP));
         p.Do("click UpgradesClose", "click Level2");
         string Spr(string n) => Play.Get<SpriteRenderer>(n).sprite.name;
         Assert.Equal(("BurgerStove", "BurgerStoveLock", "Bbread2"), (Spr("BurgerStove1"), Spr("BurgerStove2"), Spr("BurgerBread/Top")));
+        Assert.False(Play.Get<Steamer>("Steamer2").islocked);
     }
 
     [Theory]

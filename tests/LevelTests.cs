@@ -97,14 +97,16 @@ public class LevelTests
     }
 
     [Fact]
-    public void ToppingOrderDecidesTheIdAndAnUnknownOrderGivesNone()
+    public void BothToppingsGiveOneIdInEitherOrderAndAnUnknownSequenceNone()
     {
-        var p = Level(0, 12, () => Preferences.bPlateupdate = 1);
+        var p = Level(0, 12, () => Preferences.bPlateupdate = 2);
         p.Do("click BurgerBread", "click BurgerPatty", "wait 5", "drag BurgerPatty(Clone) BurgerPlate0", "drag Salad BurgerPlate0", "drag Cheese BurgerPlate0");
         Assert.Equal("T1_A4", Play.Get<Plate>("BurgerPlate0").ItemId);
         Assert.Equal(14, Play.Get<Plate>("BurgerPlate0").Totalprice);
         p.Do("click BurgerBread", "click BurgerPatty", "wait 5", "drag BurgerPatty(Clone) BurgerPlate1", "drag Cheese BurgerPlate1", "drag Salad BurgerPlate1");
-        Assert.Equal("", Play.Get<Plate>("BurgerPlate1").ItemId);
+        Assert.Equal("T1_A4", Play.Get<Plate>("BurgerPlate1").ItemId);
+        p.Do("click BurgerBread");
+        Assert.Equal("", Play.Get<Plate>("BurgerPlate2").ItemId);
     }
 
     [Fact]
@@ -137,6 +139,32 @@ public class LevelTests
         Assert.False(Play.Get<Plate>("BurgerPlate1").islocked);
         q.Do("click BurgerPatty", "wait 3");
         Assert.True(Play.Get<CookingItem>("BurgerPatty(Clone)").isCooked);
+    }
+
+    /// <summary>Reaches the target, then lets the level's time run out to its win screen.</summary>
+    static Play Won(int table, int level)
+    {
+        var p = Level(table, level);
+        Play.Get<Target>("Target").coinsGot = 100;
+        p.Do("wait 170");
+        Assert.True(Play.Find("LevelCompletePanel").activeSelf);
+        return p;
+    }
+
+    [Fact]
+    public void ReplayPlaysTheSameLevelAgain()
+    {
+        var p = Won(0, 3);
+        p.Do("click ReplayButton");
+        Assert.Equal(("FoodTruck", "Level 3"), (p.Scene, Play.Text("TargetLevel")));
+    }
+
+    [Fact]
+    public void HomeFromTheWinScreenIsTheWorldMap()
+    {
+        var p = Won(1, 2);
+        p.Do("click HomeButton");
+        Assert.Equal("WorldScene", p.Scene);
     }
 
     [Fact]
@@ -196,6 +224,15 @@ public class TutorialTests
         Assert.NotNull(LevelTests.At(0));
         p.Do("drag BurgerPlate0 Seat0");
         Assert.Null(Play.Find("Pointer"));
+    }
+
+    [Fact]
+    public void GuidedDishesStartOnlyOnTheLevelWhoseCustomersWaitForThem()
+    {
+        LevelTests.Level(0, 5).Do("wait 4");
+        Assert.Equal(0, Preferences.hBreadtut);
+        LevelTests.Level(1, 14).Do("wait 4");
+        Assert.Equal((0, 0, 0), (Preferences.t2BBQtutTap, Preferences.t2KababtutTap, Preferences.t2SteaktutTap));
     }
 
     [Fact]

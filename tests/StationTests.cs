@@ -30,6 +30,14 @@ public class StationTests
     }
 
     [Fact]
+    public void AfterACakeACustomerTakesNoDishReleasedElsewhere()
+    {
+        var p = Level(0, 22);
+        p.Do("click FriesFryer", "wait 27.5", "drag Cake0 Seat2", "drag Fries(Clone) CoinsAnchor");
+        Assert.True(Play.Get<ReadyItemHolder>("FriesHolder0").Holder_is_Busy);
+    }
+
+    [Fact]
     public void AHigherFryerTierFriesMorePiecesFaster()
     {
         var p = Level(0, 22, () => Preferences.chickenStoveupdate = 2);
@@ -53,6 +61,18 @@ public class StationTests
         p.Do("wait 10.5");
         Assert.NotNull(Play.Find("Cake6"));
         Assert.True(Play.Get<ReadyToServe>("Cake0").IsDragAble);
+    }
+
+    [Fact]
+    public void BinnedCakesRefillOnTheTrayAndLeaveTheBinUntouched()
+    {
+        var p = Level(1, 45);
+        var tray = Play.Find("Cake0").transform.position;
+        p.Do("wait 3");
+        for (int i = 0; i < 7; i++) p.Do("drag Cake" + i + " DustBin");
+        p.Do("wait 10.5");
+        Assert.Equal(tray, Play.Find("Cake0").transform.position);
+        Assert.False(Play.Get<DustBin>("DustBin").IsTrigger);
     }
 
     [Fact]

@@ -187,6 +187,5 @@ public static partial class Scenes
         sw.coinsText = Label("Amount", Obj("SpinCoins", sw.ClaimObj));
         sw.gemsText = Label("Amount", Obj("SpinGems", sw.ClaimObj));
         Btn("SpinClaimButton", sw.ClaimObj, sw.ClaimSpinClick);
-        Obj("SpinClock", root).Add<MySpinWheel>().Timer = Label("ClockText", icon);
     }
 }

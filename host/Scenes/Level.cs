@@ -98,7 +98,8 @@ public static partial class Scenes
         var lc = tui.levelComplete = Obj("LevelComplete", ui).Add<LevelComplete>();
         lc.tableUIManager = tui;
         lc.totalLevels = table == 0 ? 40 : 68;
-        lc.nextLevelScene = lc.replayScene = lc.menuScene = table == 0 ? 2 : 6;
+        lc.nextLevelScene = lc.menuScene = table == 0 ? 2 : 6;
+        lc.replayScene = table == 0 ? 4 : 7;
         lc.levelComplete = Obj("LevelCompletePanel", ui, active: false);
         lc.LevelPassObj = Obj("Result", lc.levelComplete);
         foreach (var n in new[] { "Tip", "Coins", "Total", "Title", "Served" }) Label(n, lc.LevelPassObj);
@@ -264,9 +265,9 @@ public static partial class Scenes
         Stoves<HPattyStoves>(k, "HotStove", 2, -1.5f);
         Plates<BurgerPlate>(k, "BurgerPlate", -4, 0.5f);
         Plates<HotPlate>(k, "HotPlate", 2, 0.5f);
-        for (int i = 0; i < 2; i++)
+        for (int i = 0; i < 3; i++)
         {
-            var steamer = Body("Steamer" + i, r, -0.5f + i, -1.5f, "Steamer").Add<Steamer>();
+            var steamer = Body("Steamer" + i, r, -1 + i, -1.5f, "Steamer").Add<Steamer>();
             (steamer.steamernumber, steamer.lockSp) = (i, Sp("SteamerLock"));
             k.steamers.steamer.Add(steamer);
         }
