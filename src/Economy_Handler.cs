@@ -142,13 +142,13 @@ public List<List<string>> CustomerIds_Getter()
         temp_list.Clear();
     }
     /// <summary>
-    /// XP levels 1 to 8 take rewards from the inspector lists at index totalXP - 1, so both lists
-    /// need at least 8 entries; from level 9 up coins scale as totalXP * 100 (level 12 gives 1200)
+    /// XP levels 1 to 9 take rewards from the inspector lists at index totalXP - 1, so both lists
+    /// need at least 9 entries; from level 10 up coins scale as totalXP * 100 (level 12 gives 1200)
     /// and gems are a flat 10.
     /// </summary>
     public void TotalXpReward()
     {
-        if(Preferences.totalXP <= 8)
+        if(Preferences.totalXP <= 9)
         {
             Preferences.totalCoins += XpCoinReward[Preferences.totalXP - 1];
             Preferences.totalGems += XpGemReward[Preferences.totalXP - 1];

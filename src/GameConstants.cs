@@ -71,7 +71,7 @@ public class GameConstants {
     public static readonly string Crab_Pasta = "Crab Pasta";
     public static readonly string White_Sauce = "White Sauce";
     public static readonly string Kitchen_Upgrade = "Kitchen Upgrade";
-    public static readonly string Mexican_Special_Juice = "Fresh Octopus";
+    public static readonly string Mexican_Special_Juice = "Mexican Special Juice";
     public static readonly string New_Juice_Arrival = "New Juice Arrival";
     public static readonly string Salad_Machine = "Salad Machine";
     public static readonly string Organic_Salad = "Organic Salad";

@@ -31,18 +31,18 @@ public class MySpinWheel : MonoBehaviour
 
         print("Current Time Spane : " + (currentMiliSeconds) + " StoreTimeSpane ; " + (storeTimeSeconds) + " Difference is : "+ (currentMiliSeconds-storeTimeSeconds));
 
-        double differnce = int.Parse((currentMiliSeconds - storeTimeSeconds).ToString());
+        double differnce = long.Parse((currentMiliSeconds - storeTimeSeconds).ToString());
         print("Difference is :" +differnce);
 
-        totalSeconds = (int)(differnce / 10000);
+        totalSeconds = (int)(differnce / 1000);
 
 
         // Counts down one per second and stops without writing anything when it reaches zero.
         while (totalSeconds > 0)
         {
-            totalseconds = totalSeconds;
-            totalminutes = totalSeconds / 60;
-            totalhours = totalminutes / 60;
+            totalseconds = totalSeconds % 60;
+            totalminutes = totalSeconds / 60 % 60;
+            totalhours = totalSeconds / 3600;
             totalSeconds--;
             Timer.text = totalhours + ":" + totalminutes + ":" + totalseconds.ToString("00");
             yield return new WaitForSeconds(1f);

@@ -138,6 +138,7 @@ public class Setting : MonoBehaviour
         else if (Preferences.music == 1)
         {
             Preferences.music = 0;
+            bg_sound.enabled = true;
             bg_sound.Play();
             music_button.GetComponent<Image>().sprite = music_on_sp;
         }

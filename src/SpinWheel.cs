@@ -73,7 +73,7 @@ public class SpinWheel : MonoBehaviour
         while (timer < time)
         {
             //to calculate rotation
-            float angle = 6 * maxAngle * animationCurves[animationCurveNumber].Evaluate(timer / time);
+            float angle = maxAngle * animationCurves[animationCurveNumber].Evaluate(timer / time);
             transform.eulerAngles = new Vector3(0.0f, 0.0f, angle + startAngle);
             timer += Time.deltaTime;
             yield return 0;

@@ -43,7 +43,7 @@ public class T1LevelManager : MonoBehaviour {
 			LevelBtsParent.transform.GetChild (a).transform.GetChild (0).GetComponent<Text> ().text = (a + 1) + string.Empty;
 
 			LevelBtsParent.transform.GetChild (a).transform.GetChild (2).gameObject.SetActive(true);
-			LevelBtsParent.transform.GetChild (a).transform.GetChild (1).gameObject.SetActive(true);
+			LevelBtsParent.transform.GetChild (a).transform.GetChild (1).gameObject.SetActive(false);
 			LevelBtsParent.transform.GetChild (a).GetComponent<Button> ().interactable = false;
 		}
 

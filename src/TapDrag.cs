@@ -67,7 +67,8 @@ public class TapDrag : MonoBehaviour
         {
             transform.localScale = dragScale;
             // A clickable object that is not draggable never had its layer changed in OnMouseDown,
-            // so objLayer here may be unset or left over from an earlier drag.
+            // so its current layer is the one to keep.
+            objLayer = transform.GetComponent<SpriteRenderer>().sortingLayerName;
             DraggingLayerReSet();
         }
     }

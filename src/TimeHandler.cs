@@ -50,12 +50,10 @@ public class TimeHandler : MonoBehaviour {
 			//find the difference between the current time and stored time
 			currentMiliSeconds -= storedMiliSeconds;
 			long tt = currentMiliSeconds;
-			// The elapsed milliseconds are cast to int before dividing, so gaps over about 24 days
-			// overflow.
-			int diffinSeconds =(int)tt;
+			long diffinSeconds = tt;
 			diffinSeconds = diffinSeconds/1000;
 			//subtract the difference from the stored time(in seconds)
-			int totalTimeInSeconds = timeToStore-diffinSeconds;
+			int totalTimeInSeconds = (int)(timeToStore-diffinSeconds);
 			if(totalTimeInSeconds>0){
 				//process the time and set the countdown values
 				hourForCountDown = totalTimeInSeconds/3600;

@@ -74,6 +74,7 @@ public class Tutorial : MonoBehaviour {
         
         // The fade to alpha 1 serves as a 4-second timer. If the text is already opaque, it stays
         // on screen unchanged for that time.
+        textShow.GetComponent<Text>().DOKill();
         textShow.GetComponent<Text>().DOFade(1f, 4f).OnComplete(InstantTextOff);
     }
     public void InstantTextOff()

@@ -114,7 +114,7 @@ public class UpdateUIManager : MonoBehaviour
         if (Preferences.ClaimPref == 1)
         {
             claimPannel.SetActive(true);
-            if (Preferences.totalXP <= 8)
+            if (Preferences.totalXP <= 9)
             {
                 // The claim is for the level just reached, hence totalXP - 1; at totalXP 0 this
                 // index would be -1.

@@ -128,15 +128,17 @@ public class WorldMapScript : MonoBehaviour
     public void FeedBackOn()
     {
         feedbackObj.SetActive(true);
-        // The banner is hidden both when feedback opens and when it closes, and it isn't shown
-        // again until Start runs.
+        // The banner is hidden while feedback is open and shown again when it closes.
         ElneRexAds.Hide_Banner();
     }
 
     public void FeedBackOff()
     {
         feedbackObj.SetActive(false);
-        ElneRexAds.Hide_Banner();
+        if (Preferences.Remove_Ads == 0)
+        {
+            ElneRexAds.ShowBanner(ElneRexAds.BannerPosition.BottomRight);
+        }
     }
 
 }

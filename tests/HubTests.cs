@@ -2,6 +2,7 @@
 // shop, achievements and missions, daily spin), then the rules each rests on.
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
@@ -129,6 +130,8 @@ public class HubTests
         p.Do("click MusicButton", "click SoundButton");
         Assert.True(Audio("PopClick").enabled);
         Assert.False(music.isPlaying);
+        p.Do("click SoundButton", "click MusicButton");
+        Assert.True(music.isPlaying);
     }
 
     // 4. World map
@@ -196,7 +199,7 @@ public class HubTests
 
     [Theory]
     [InlineData(0, 100, 5)]
-    [InlineData(8, 900, 10)]
+    [InlineData(9, 1000, 10)]
     public void LevelUpRewardIsPaidOnceFromTheTableThenByFormula(int xp, int coins, int gems)
     {
         var p = new Play();
@@ -397,7 +400,9 @@ public class HubTests
         Assert.True(Interactable("SpinButton"));
         p.Do("click SpinButton");
         Assert.True(Shown("SpinPanel"));
-        p.Do("wait 18");
+        var wheel = Play.Find("Wheel").transform;
+        var angles = Enumerable.Range(0, 18).Select(_ => { p.Do("wait 1"); return wheel.eulerAngles.z; }).ToList();
+        Assert.All(angles, a => Assert.True(a <= angles[^1] + 0.01f));
         Assert.True(Shown("SpinClaim") && !Shown("SpinPanel"));
         var (coins, gems) = (Amount("SpinCoins"), Amount("SpinGems"));
         Assert.True(coins + gems > 0);
@@ -435,14 +440,16 @@ public class HubTests
         Assert.False(Interactable("SpinButton"));
     }
 
-    [Fact]
-    public void CooldownOverWhileClosedLetsTheWheelSpinAgain()
+    [Theory]
+    [InlineData(25)]
+    [InlineData(600)]
+    public void CooldownOverWhileClosedLetsTheWheelSpinAgain(int hours)
     {
         var p = Hub();
         p.Do("click SpinButton", "wait 2");
         Engine.Pause(true);
         PlayerPrefs.Save();
-        Away(25);
+        Away(hours);
         p = p.Restart();
         p.Do("click PlayButton", "click Table1Button", "wait 2");
         Assert.True(Interactable("SpinButton"));
@@ -457,7 +464,10 @@ public class HubTests
         PlayerPrefs.SetInt("SpinWheelTimeToStore", 65);
         PlayerPrefs.Save();
         p = p.Restart();
-        p.Do("click PlayButton", "click Table1Button", "wait 60");
+        p.Do("click PlayButton", "click Table1Button");
+        // Half a second a command (each command lets 0.2 s more pass), 60 s in all.
+        var shown = Enumerable.Range(0, 120).Select(_ => { p.Do("wait 0.3"); return Play.Text("SpinTimer"); }).ToList();
+        Assert.Contains("0:1:0", shown);
         Assert.False(Interactable("SpinButton"));
         p.Do("wait 8");
         Assert.True(Interactable("SpinButton"));

@@ -37,6 +37,7 @@ public class LevelTests
         p.Do("wait 4");
         Assert.Equal(new[] { "T1_A1" }, At(0).OrderIds);
         ServeBurger(p, 0);
+        Assert.Equal("Default", Play.Get<SpriteRenderer>("BurgerBread").sortingLayerName);
         Assert.Equal("12/19", Play.Text("Coins"));
         Assert.Equal(2, Preferences.subXP);
         p.Do("wait 8");

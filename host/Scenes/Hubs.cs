@@ -179,7 +179,7 @@ public static partial class Scenes
         var sw = wheel.Add<SpinWheel>();
         (sw.timeHandler, sw.updateUIManager) = (th, ui);
         sw.prize_popup = Enumerable.Range(1, 8).Select(i => Img("Prize" + i, wheel, "Prize" + i).gameObject).ToList();
-        sw.animationCurves = new List<AnimationCurve> { new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1 / 6f)) };
+        sw.animationCurves = new List<AnimationCurve> { new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1)) };
         th.SpinBt = Btn("SpinButton", icon, sw.Spin);
         th.SpinBt.gameObject.Add<Animator>();
         sw.ClaimObj = Obj("SpinClaim", root, active: false);

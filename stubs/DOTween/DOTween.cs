@@ -1,6 +1,8 @@
 // Stand-in for DOTween (DG.Tweening): DOFillAmount, DOScale and DOFade interpolate over scaled
-// time each frame, then run OnComplete. A tween whose target is destroyed stops silently.
+// time each frame, then run OnComplete; DOKill stops them. A tween whose target is destroyed
+// stops silently.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,16 +16,23 @@ namespace DG.Tweening
         internal TweenCallback onComplete;
         internal Ease ease = Ease.Linear;
 
+        internal static readonly List<Tween> live = new List<Tween>();
+        internal readonly UnityEngine.Object target;
+        internal bool killed;
+
         internal Tween(UnityEngine.Object target, float duration, Action<float> apply)
         {
+            this.target = target;
+            live.Add(this);
             float elapsed = 0;
             Engine.tweens.Add(dt =>
             {
-                if (!target) return false;
+                if (!target || killed) { live.Remove(this); return false; }
                 elapsed += dt;
                 float t = duration <= 0 ? 1 : Math.Min(1, elapsed / duration);
                 apply(Eased(t));
                 if (t < 1) return true;
+                live.Remove(this);
                 onComplete?.Invoke();
                 return false;
             });
@@ -53,6 +62,14 @@ namespace DG.Tweening
 
     public static class ShortcutExtensions
     {
+        /// <summary>Stops the target's running tweens without their OnComplete.</summary>
+        public static int DOKill(this Component target)
+        {
+            var running = Tween.live.FindAll(t => t.target == target);
+            running.ForEach(t => t.killed = true);
+            return running.Count;
+        }
+
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
             var from = target.localScale;
