@@ -1,4 +1,4 @@
-// Jobs 1-10: consent, main menu, settings, world map, the hubs (header, level select, upgrades,
+// Consent, main menu, settings, world map, the hubs (header, level select, upgrades,
 // shop, achievements and missions, daily spin), then the rules each rests on.
 using System;
 using System.IO;
@@ -38,7 +38,7 @@ public class HubTests
     static AudioSource Audio(string name) => Play.Get<AudioSource>(name);
     static float Scale(string name) => Play.Find(name).transform.localScale.x;
 
-    // 1. Consent
+    // Consent
     [Fact]
     public void ConsentIsAskedOnceAndTheBackKeyOffersExitOnTheHub()
     {
@@ -71,7 +71,7 @@ public class HubTests
         Assert.Equal("LevelScene", p.Scene);
     }
 
-    // 2. Main menu
+    // Main menu
     [Fact]
     public void MainMenuShowsBannerGivesCoinsAndLevelsAndOpensTheHubShop()
     {
@@ -94,7 +94,7 @@ public class HubTests
         Assert.False(Shown("ShopPanel"));
     }
 
-    // 3. Settings
+    // Settings
     [Fact]
     public void SettingsSwitchSoundAndMusicOffForLaterRunsAndResetClearsData()
     {
@@ -134,7 +134,7 @@ public class HubTests
         Assert.True(music.isPlaying);
     }
 
-    // 4. World map
+    // World map
     [Fact]
     public void WorldMapSellsTable2AndPlaysEitherTable()
     {
@@ -176,7 +176,7 @@ public class HubTests
         Assert.Equal(bought ? (1, 0, 0) : (0, coins, gems), (Preferences.t2lock, Preferences.totalCoins, Preferences.totalGems));
     }
 
-    // 5. Hub
+    // Hub
     [Fact]
     public void HubShowsCurrenciesLevelsUpTabsAndClaimsTheLevelReward()
     {
@@ -228,7 +228,7 @@ public class HubTests
         Assert.Equal(0, Preferences.t2lockpopUp);
     }
 
-    // 6. Level select
+    // Level select
     [Fact]
     public void LevelSelectUnlocksUpToProgressWithStarsAndOpensTheLevel()
     {
@@ -262,7 +262,7 @@ public class HubTests
         Assert.Equal(("Table2", 7, 4), (p.Scene, LoadingScene.SceneNumber, UpdateUIManager.CurrentLevelNumber));
     }
 
-    // 7. Upgrades
+    // Upgrades
     [Fact]
     public void UpgradeRowsShowTheirTierAndBuyingReachesTheLevel()
     {
@@ -305,7 +305,7 @@ public class HubTests
         Assert.Equal("BurgerStoveIcon3", SpriteOf("BurgerStoveUpgrade/Icon"));
     }
 
-    // 8. Shop
+    // Shop
     [Fact]
     public void ShopPackCreditsOnlyWhenPaid()
     {
@@ -344,7 +344,7 @@ public class HubTests
         Assert.False(Shown("RemoveAdsButton"));
     }
 
-    // 9. Achievements and missions
+    // Achievements and missions
     [Fact]
     public void AchievementsShowSavedProgressAndClaimPaysOnce()
     {
@@ -390,7 +390,7 @@ public class HubTests
         Assert.True(Shown("Top_Chef/Claim") && Shown("Professional_Cook/Claim") && !Shown("Recognized_Chef/Claim"));
     }
 
-    // 10. Daily spin
+    // Daily spin
     static int Amount(string prize) => Play.Find(prize + "/Amount") is GameObject g ? int.Parse(g.GetComponent<Text>().text) : 0;
 
     [Fact]

@@ -1,4 +1,4 @@
-// Jobs 11-14: a level of each table from the hub's level button to its result, the kitchen
+// A level of each table from the hub's level button to its result, the kitchen
 // rules the dishes rest on, tutorials and the achievement counters fed by play.
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Job 11-12 stations: fryers and holders, coffee machines, cake trays and table 2's machines and
+// Stations: fryers and holders, coffee machines, cake trays and table 2's machines and
 // ready items.
 using System.Linq;
 using UnityEngine;
