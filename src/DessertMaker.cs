@@ -15,7 +15,7 @@ public class DessertMaker : Maker
     public List<Sprite> Cake2Sps;
     public List<Sprite> Cake3Sps;
 
-    private int isdargcount;
+    private int draggableIndex;
 
     
     
@@ -46,12 +46,12 @@ public class DessertMaker : Maker
         
         
         
-        desserts[isdargcount].IsDragAble = false;
-        isdargcount++;
+        desserts[draggableIndex].IsDragAble = false;
+        draggableIndex++;
         // Only up to index 6 gets the turn, so this assumes a tray of seven; a longer list leaves
         // later desserts undraggable, a shorter one runs past the end.
-        if (isdargcount<=6) {
-            desserts[isdargcount].IsDragAble = true;
+        if (draggableIndex<=6) {
+            desserts[draggableIndex].IsDragAble = true;
         }
         
         
@@ -72,9 +72,9 @@ public class DessertMaker : Maker
         DessertsCounter = desserts.Count;
         MakeTimerObj.SetActive(false);
         MakeTimerObj.GetComponent<Image>().fillAmount = 1;
-        isdargcount = 0;
+        draggableIndex = 0;
         // Only the first dessert starts draggable; desertServe passes the turn along.
-        desserts[isdargcount].IsDragAble = true;
+        desserts[draggableIndex].IsDragAble = true;
     }
     
     

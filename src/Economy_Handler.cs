@@ -12,7 +12,7 @@ public class Economy_Handler : MonoBehaviour
     private  LitJson.JsonData json_data;
     private string JsonString;
     public List<List<string>> Order_Ids = new List<List<string>>();
-    List<BoxCollider> temp_list = new List<BoxCollider>();
+    List<BoxCollider> disabledColliders = new List<BoxCollider>();
     private string TxtName;
     public int T1LevelTime;
     public int T1CustomerTime;
@@ -107,16 +107,16 @@ public List<List<string>> CustomerIds_Getter()
     /// </summary>
     public void disableColliders()
     {
-        BoxCollider[] td_Obj = FindObjectsOfType<BoxCollider>();
-        for (int i = 0; i < td_Obj.Length; i++)
+        BoxCollider[] colliders = FindObjectsOfType<BoxCollider>();
+        for (int i = 0; i < colliders.Length; i++)
         {
-            if (td_Obj[i].enabled)
+            if (colliders[i].enabled)
             {
-                temp_list.Add(td_Obj[i]);
+                disabledColliders.Add(colliders[i]);
             }
 
         }
-        foreach (BoxCollider b_coll in temp_list)
+        foreach (BoxCollider b_coll in disabledColliders)
         {
             // Colliders can be destroyed between disabling and re-enabling, which is why null
             // entries are skipped.
@@ -130,7 +130,7 @@ public List<List<string>> CustomerIds_Getter()
 
     public void enableColliders()
     {
-        foreach (BoxCollider b_coll in temp_list)
+        foreach (BoxCollider b_coll in disabledColliders)
         {
             if (b_coll != null)
             {
@@ -139,7 +139,7 @@ public List<List<string>> CustomerIds_Getter()
         }
         // Cleared so a later disable/enable pair does not re-enable colliders from an earlier
         // round.
-        temp_list.Clear();
+        disabledColliders.Clear();
     }
     /// <summary>
     /// XP levels 1 to 9 take rewards from the inspector lists at index totalXP - 1, so both lists

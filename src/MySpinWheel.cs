@@ -7,11 +7,11 @@ public class MySpinWheel : MonoBehaviour
 {
     public Text Timer;
     long currentMiliSeconds;
-    long storeTimeSeconds;
+    long storedMiliSeconds;
     int totalSeconds;
-    int totalhours;
-    int totalminutes;
-    int totalseconds;
+    int hours;
+    int minutes;
+    int seconds;
 
 
     // Start is called before the first frame update
@@ -27,11 +27,11 @@ public class MySpinWheel : MonoBehaviour
     {
         currentMiliSeconds = System.DateTime.Now.Ticks/10000;
         // With no saved key the stored time is 0, so the difference is the full current value.
-        storeTimeSeconds = long.Parse(PlayerPrefs.GetString("storeTimeSeconds", "0"));
+        storedMiliSeconds = long.Parse(PlayerPrefs.GetString("storeTimeSeconds", "0"));
 
-        print("Current Time Spane : " + (currentMiliSeconds) + " StoreTimeSpane ; " + (storeTimeSeconds) + " Difference is : "+ (currentMiliSeconds-storeTimeSeconds));
+        print("Current Time Spane : " + (currentMiliSeconds) + " StoreTimeSpane ; " + (storedMiliSeconds) + " Difference is : "+ (currentMiliSeconds-storedMiliSeconds));
 
-        double differnce = long.Parse((currentMiliSeconds - storeTimeSeconds).ToString());
+        double differnce = long.Parse((currentMiliSeconds - storedMiliSeconds).ToString());
         print("Difference is :" +differnce);
 
         totalSeconds = (int)(differnce / 1000);
@@ -40,11 +40,11 @@ public class MySpinWheel : MonoBehaviour
         // Counts down one per second and stops without writing anything when it reaches zero.
         while (totalSeconds > 0)
         {
-            totalseconds = totalSeconds % 60;
-            totalminutes = totalSeconds / 60 % 60;
-            totalhours = totalSeconds / 3600;
+            seconds = totalSeconds % 60;
+            minutes = totalSeconds / 60 % 60;
+            hours = totalSeconds / 3600;
             totalSeconds--;
-            Timer.text = totalhours + ":" + totalminutes + ":" + totalseconds.ToString("00");
+            Timer.text = hours + ":" + minutes + ":" + seconds.ToString("00");
             yield return new WaitForSeconds(1f);
         }
     }

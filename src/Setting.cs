@@ -28,7 +28,7 @@ public class Setting : MonoBehaviour
 
     public Sprite sound_off_sp;
 
-    List<AudioSource> temp_list = new List<AudioSource>();
+    List<AudioSource> disabledSources = new List<AudioSource>();
 
     // Start is called before the first frame update
     void Start()
@@ -73,17 +73,17 @@ public class Setting : MonoBehaviour
     /// </summary>
     public void DisableSound()
     {
-        AudioSource[] temp = FindObjectsOfType<AudioSource>();
-        for (int i = 0; i < temp.Length; i++)
+        AudioSource[] sources = FindObjectsOfType<AudioSource>();
+        for (int i = 0; i < sources.Length; i++)
         {
-            if (temp[i].enabled == true)
+            if (sources[i].enabled == true)
             {
-                temp_list.Add(temp[i]);
+                disabledSources.Add(sources[i]);
             }
         }
-        foreach (AudioSource t in temp_list)
+        foreach (AudioSource source in disabledSources)
         {
-            t.GetComponent<AudioSource>().enabled = false;
+            source.GetComponent<AudioSource>().enabled = false;
         }
         // bg_sound was switched off with the rest, so it is re-enabled here when music is on.
         if (Preferences.music == 0)
@@ -98,11 +98,11 @@ public class Setting : MonoBehaviour
     /// </summary>
     public void EnableSound()
     {
-        foreach (AudioSource t in temp_list)
+        foreach (AudioSource source in disabledSources)
         {
-            t.GetComponent<AudioSource>().enabled = true;
+            source.GetComponent<AudioSource>().enabled = true;
         }
-        temp_list.Clear();
+        disabledSources.Clear();
         if (Preferences.music == 1)
         {
             bg_sound.enabled = false;

@@ -14,7 +14,7 @@ public class T2DessertMaker : Maker
     public List<Sprite> Cake2Sps;
     public List<Sprite> Cake3Sps;
 
-    private int isdargcount;
+    private int draggableIndex;
 
     
     
@@ -44,11 +44,11 @@ public class T2DessertMaker : Maker
         
         
         
-        desserts[isdargcount].IsDragAble = false;
-        isdargcount++;
+        desserts[draggableIndex].IsDragAble = false;
+        draggableIndex++;
         // The turn only passes up to index 6, assuming seven desserts on the tray.
-        if (isdargcount<=6) {
-            desserts[isdargcount].IsDragAble = true;
+        if (draggableIndex<=6) {
+            desserts[draggableIndex].IsDragAble = true;
         }
         
         
@@ -68,9 +68,9 @@ public class T2DessertMaker : Maker
         DessertsCounter = desserts.Count;
         MakeTimerObj.SetActive(false);
         MakeTimerObj.GetComponent<Image>().fillAmount = 1;
-        isdargcount = 0;
+        draggableIndex = 0;
         // Only the first dessert starts draggable.
-        desserts[isdargcount].IsDragAble = true;
+        desserts[draggableIndex].IsDragAble = true;
     }
     
     

@@ -11,7 +11,7 @@ public class TapDrag : MonoBehaviour
     public bool IsClickAble; // Used to Make Objects Clickable
     Vector3 screenPoint;
     Vector3 offset;
-    Vector3 is_old_position;
+    Vector3 oldPosition;
     Vector3 dragScale;
 
     string objLayer;
@@ -20,7 +20,7 @@ public class TapDrag : MonoBehaviour
     public virtual void OnMouseDown()
     {
         // Storing the old position to the last position
-        is_old_position = gameObject.transform.position;
+        oldPosition = gameObject.transform.position;
         // The scale is saved on every press, because OnMouseUp resets clickable objects to it too,
         // not only draggable ones.
         dragScale = transform.localScale;
@@ -28,8 +28,8 @@ public class TapDrag : MonoBehaviour
         {
             DraggingLayerSet();
             transform.localScale = new Vector3(dragScale.x + .1f, dragScale.y + 0.1f, dragScale.z);
-            // assigning is_old_position to the current position when user Click it
-            is_old_position = gameObject.transform.position;
+            // assigning oldPosition to the current position when user Click it
+            oldPosition = gameObject.transform.position;
             // screenPoint is never assigned, so z is 0. The offset keeps the object from jumping
             // to the cursor when the drag starts.
             offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
@@ -58,7 +58,7 @@ public class TapDrag : MonoBehaviour
         if (IsDragAble)
         {
             // Setting old position if mouse is released when the object is not on the correct position
-            gameObject.transform.position = is_old_position;
+            gameObject.transform.position = oldPosition;
             Cursor.visible = true;
             transform.localScale = dragScale;
             DraggingLayerReSet();
