@@ -43,20 +43,20 @@ public class CoffeeManager : MonoBehaviour
         }
     }
 
-    void machinesActive(int a)
+    void machinesActive(int count)
     {
-        // The first a children must carry a CoffeeMaker component; coffeeMakeTime is set before
+        // The first count children must carry a CoffeeMaker component; coffeeMakeTime is set before
         // this runs so each machine gets the current time.
-        for(int i = 0 ; i <a ;i++)
+        for(int i = 0 ; i <count ;i++)
         {
             transform.GetChild(i).gameObject.SetActive(true);
             transform.GetChild(i).GetComponent<CoffeeMaker>().MakingTime = coffeeMakeTime;
         }
     }
 
-    void machinesHide(int b)
+    void machinesHide(int count)
     {
-        for(int i = 0; i < b; i ++)
+        for(int i = 0; i < count; i ++)
         {
             transform.GetChild(i).gameObject.SetActive(false);
         }

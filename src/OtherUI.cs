@@ -113,9 +113,9 @@ public class OtherUI : MonoBehaviour
         pausePannel.transform.GetChild(1).gameObject.SetActive(false);
     }
 
-    public void coinsReward(int a)
+    public void coinsReward(int coins)
     {
-        Preferences.totalCoins += a;
+        Preferences.totalCoins += coins;
         TotalCoinsShow();
     }
     void TotalCoinsShow()

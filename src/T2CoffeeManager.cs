@@ -45,19 +45,19 @@ public class T2CoffeeManager : MonoBehaviour
         }
         
     }
-    void machinesActive(int a)
+    void machinesActive(int count)
     {
-        // This needs at least a children, each carrying a T2CoffeeMaker; the time is pushed after
+        // This needs at least count children, each carrying a T2CoffeeMaker; the time is pushed after
         // coffeeMakeTime is set above.
-        for (int i = 0; i < a; i++)
+        for (int i = 0; i < count; i++)
         {
             transform.GetChild(i).gameObject.SetActive(true);
             transform.GetChild(i).GetComponent<T2CoffeeMaker>().MakingTime = coffeeMakeTime;
         }
     }
-    void machinesHide(int b)
+    void machinesHide(int count)
     {
-        for (int i = 0; i < b; i++)
+        for (int i = 0; i < count; i++)
         {
             transform.GetChild(i).gameObject.SetActive(false);
         }

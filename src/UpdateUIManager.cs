@@ -239,10 +239,10 @@ public class UpdateUIManager : MonoBehaviour
         ElneRexAds.Show_Interstatial();
     }
 
-    public void LevelClick(int a)
+    public void LevelClick(int levelNumber)
     {
         // The static level number stays set across the scene load for the gameplay scene to read.
-        CurrentLevelNumber = a;
+        CurrentLevelNumber = levelNumber;
         Product_Handler.instance.loadSprite(tableNumber); //Cooking table number
         LoadingScene.SceneNumber = sceneLoadNumber; //Actual scene load number
         // The loading scene then loads sceneLoadNumber; the click sound is played after LoadScene

@@ -104,16 +104,16 @@ public class UpgradeManager : MonoBehaviour
     /// Rewards close the shop straight away, so a reward can't be claimed twice from the same open
     /// panel.
     /// </summary>
-    public void CoinsReward(int a)
+    public void CoinsReward(int coins)
     {
-        Preferences.totalCoins = Preferences.totalCoins + a;
+        Preferences.totalCoins = Preferences.totalCoins + coins;
         updateUIManager.MainCoinsShow();
         CloseShop();
     }
 
-    public void GemsReward(int a)
+    public void GemsReward(int gems)
     {
-        Preferences.totalGems = Preferences.totalGems + a;
+        Preferences.totalGems = Preferences.totalGems + gems;
         updateUIManager.MainGemsShow();
         CloseShop();
     }
