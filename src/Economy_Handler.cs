@@ -58,25 +58,24 @@ public class Economy_Handler : MonoBehaviour
     public void CustomerIds_Setter(int tableNumber, int LevelNumber)
     {
 
-        int levelOne = LevelNumber;
         // Cleared first so orders from a previous level never mix with the new level's customers.
         Order_Ids.Clear();
 
-        T1LevelTime = (int)json_data[tableNumber][levelOne - 1]["Time"];
-        T1CustomerTime = (int)json_data[tableNumber][levelOne - 1]["Customer Time"];
-        T1LevelTarget = (int)json_data[tableNumber][levelOne - 1]["Coins"];
+        T1LevelTime = (int)json_data[tableNumber][LevelNumber - 1]["Time"];
+        T1CustomerTime = (int)json_data[tableNumber][LevelNumber - 1]["Customer Time"];
+        T1LevelTarget = (int)json_data[tableNumber][LevelNumber - 1]["Coins"];
         // Each customer entry is itself an array of order ids, so Order_Ids ends up as one list of
         // strings per customer.
         for (int i = 0;
-            i < json_data[tableNumber][levelOne - 1]["Customers"].Count;
+            i < json_data[tableNumber][LevelNumber - 1]["Customers"].Count;
             i++)
         {
 
             List<string> tempIds = new List<string>();
-            for (int o = 0; o<json_data[tableNumber][levelOne - 1]["Customers"][i].Count; o++)
+            for (int o = 0; o<json_data[tableNumber][LevelNumber - 1]["Customers"][i].Count; o++)
             {
                 
-                tempIds.Add((string)json_data[tableNumber][levelOne - 1]["Customers"][i][o]);
+                tempIds.Add((string)json_data[tableNumber][LevelNumber - 1]["Customers"][i][o]);
 
             }
             Order_Ids.Add(tempIds);

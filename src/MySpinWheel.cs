@@ -31,7 +31,7 @@ public class MySpinWheel : MonoBehaviour
 
         print("Current Time Spane : " + (currentMiliSeconds) + " StoreTimeSpane ; " + (storedMiliSeconds) + " Difference is : "+ (currentMiliSeconds-storedMiliSeconds));
 
-        double differnce = long.Parse((currentMiliSeconds - storedMiliSeconds).ToString());
+        double differnce = currentMiliSeconds - storedMiliSeconds;
         print("Difference is :" +differnce);
 
         totalSeconds = (int)(differnce / 1000);

@@ -16,7 +16,7 @@ public class T2SteakPlateUpgrade : Upgrade
 	public override void statusShow()
 	{
 		base.statusShow();
-		quantityTxt.GetComponent<Text>().text = quantity + @" x Plates";
+		quantityTxt.GetComponent<Text>().text = quantity + " x Plates";
 	}
     	public override void UpdateStatus()
     {

@@ -256,9 +256,7 @@ public class Table_Manager : MonoBehaviour
 
     public List<string> Order_Cases_Setting(string Id)
     {
-        List<string> Ids = new List<string>();
-        Ids = Product_Handler.instance.Order_Cases_Set(Id);
-        return Ids;
+        return Product_Handler.instance.Order_Cases_Set(Id);
     }
 
     public void Item_Received(GameObject Obj)

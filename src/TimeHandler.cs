@@ -49,8 +49,7 @@ public class TimeHandler : MonoBehaviour {
 			Debug.Log("Got Stored Seconds "+timeToStore);
 			//find the difference between the current time and stored time
 			currentMiliSeconds -= storedMiliSeconds;
-			long tt = currentMiliSeconds;
-			long diffinSeconds = tt;
+			long diffinSeconds = currentMiliSeconds;
 			diffinSeconds = diffinSeconds/1000;
 			//subtract the difference from the stored time(in seconds)
 			int totalTimeInSeconds = (int)(timeToStore-diffinSeconds);
