@@ -25,7 +25,7 @@ public class MySpinWheel : MonoBehaviour
     /// </summary>
     IEnumerator SpinTimer()
     {
-        currentMiliSeconds = System.DateTime.Now.Ticks/10000;
+        currentMiliSeconds = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
         // With no saved key the stored time is 0, so the difference is the full current value.
         storedMiliSeconds = long.Parse(PlayerPrefs.GetString("storeTimeSeconds", "0"));
 

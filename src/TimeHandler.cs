@@ -43,7 +43,7 @@ public class TimeHandler : MonoBehaviour {
 			string TimeTaken = PlayerPrefs.GetString("SpinWheelTimeInMiliSecondsToStore");
 			storedMiliSeconds = System.Convert.ToInt64(TimeTaken);
 			// DateTime ticks are 100 ns, so dividing by 10000 gives milliseconds.
-			currentMiliSeconds = System.DateTime.Now.Ticks/10000;
+			currentMiliSeconds = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
 			//get the stored seconds from player preferences
 			int timeToStore = PlayerPrefs.GetInt("SpinWheelTimeToStore",0);
 			Debug.Log("Got Stored Seconds "+timeToStore);
@@ -89,7 +89,7 @@ public class TimeHandler : MonoBehaviour {
 		// Stores the current time and remaining seconds together; calculateTimer needs both to
 		// recompute the rest.
 		if (PlayerPrefs.GetInt ("isTimerRunningForSpinWheel") == 1) {
-			currentMiliSeconds = System.DateTime.Now.Ticks / 10000;
+			currentMiliSeconds = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
 			// The long is stored as a string because PlayerPrefs has no 64-bit integer setter.
 			string avoidScientificNotation =currentMiliSeconds.ToString();
 			PlayerPrefs.SetString ("SpinWheelTimeInMiliSecondsToStore", avoidScientificNotation);
@@ -149,7 +149,7 @@ public class TimeHandler : MonoBehaviour {
 		minForCountDown = timer-hourForCountDown*60;
 		secForCountDown = 0;
 		PlayerPrefs.SetInt ("isTimerRunningForSpinWheel",1);
-		currentMiliSeconds = System.DateTime.Now.Ticks/10000;
+		currentMiliSeconds = System.DateTime.Now.Ticks / System.TimeSpan.TicksPerMillisecond;
 		//save time in miliseconds to playerprefs while avoiding scientific notation
 
 
