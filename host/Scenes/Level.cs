@@ -252,7 +252,6 @@ public static partial class Scenes
 
     static void Table1Kitchen(Kitchen k)
     {
-        var r = k.root;
         Ingredient<BurgerBread>(k, "BurgerBread", -4, -3);
         Ingredient<BurgerPatty>(k, "BurgerPatty", -3, -3);
         Ingredient<Salad>(k, "Salad", -2, -3);
@@ -267,7 +266,7 @@ public static partial class Scenes
         Plates<HotPlate>(k, "HotPlate", 2, 0.5f);
         for (int i = 0; i < 3; i++)
         {
-            var steamer = Body("Steamer" + i, r, -1 + i, -1.5f, "Steamer").Add<Steamer>();
+            var steamer = Body("Steamer" + i, k.root, -1 + i, -1.5f, "Steamer").Add<Steamer>();
             (steamer.steamernumber, steamer.lockSp) = (i, Sp("SteamerLock"));
             k.steamers.steamer.Add(steamer);
         }
